@@ -30,9 +30,8 @@ public class Paratrooper : MonoBehaviour
 		if (Physics.Raycast(ray, out hit))
 		{
 			// Only x follows the hit point; y and z stay put.
-			float targetX = hit.point.x;
 			Vector3 position = transform.position;
-			position.x = targetX;
+			position.x = hit.point.x;
 			transform.position = position;
 		}
 	}

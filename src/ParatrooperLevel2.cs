@@ -27,9 +27,8 @@ public class ParatrooperLevel2 : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit))
 			{
-				float targetX = hit.point.x;
 				Vector3 position = transform.position;
-				position.x = targetX;
+				position.x = hit.point.x;
 				transform.position = position;
 			}
 		}

@@ -11,9 +11,8 @@ public class newcamera : MonoBehaviour
 	public virtual void Update()
 	{
 		// Tracks only y; with distance 3 and target at 10, the camera sits at 7.
-		float targetY = target.position.y - distance;
 		Vector3 position = transform.position;
-		position.y = targetY;
+		position.y = target.position.y - distance;
 		transform.position = position;
 	}
 
