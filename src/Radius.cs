@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using Boo.Lang.Runtime;
 
-#pragma warning disable 109
-
 [Serializable]
 public class Radius : MonoBehaviour
 {
