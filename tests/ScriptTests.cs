@@ -2,9 +2,9 @@ using UnityEngine;
 using Xunit;
 
 // One class, as the tests share static state.
-public class JobTests
+public class ScriptTests
 {
-	public JobTests()
+	public ScriptTests()
 	{
 		GameObject.scene.Clear();
 		PlayerPrefs.saved.Clear();
